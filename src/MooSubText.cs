@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MooSubText : MonoBehaviour {
+	
+	public string text = "";
+}
