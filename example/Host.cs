@@ -42,6 +42,12 @@ public static class Host {
 		return menu;
 	}
 	
+	static GameObject hidden(){
+		GameObject obj = new GameObject();
+		obj.SetActive(false);
+		return obj;
+	}
+	
 	static MooSubText text(){
 		return make<MooSubText>("text");
 	}
@@ -92,10 +98,11 @@ public static class Host {
 		vselect.sub_unavailable = vselect.txt_unavailable.gameObject;
 		vselect.txt_hohoho = new GameObject();
 		vselect.btn_buy = new GameObject();
-		vselect.hangar = new GameObject();
-		vselect.extraLight1 = new GameObject();
-		vselect.extraLight2 = new GameObject();
-		vselect.extraLight3 = new GameObject();
+		// As the showroom leaves them when it pops down.
+		vselect.hangar = hidden();
+		vselect.extraLight1 = hidden();
+		vselect.extraLight2 = hidden();
+		vselect.extraLight3 = hidden();
 		vselect.flare = new GameObject();
 		
 		MooManager manager = make<MooManager>("MooManager");
