@@ -246,7 +246,7 @@ public class Moo_VSelect : MooMenu {
 	
 	public override void safeUpdate()
     {
-		if(Input.GetKeyDown(KeyCode.Return))
+		if(Input.GetKeyDown(KeyCode.Return) && isPlaneAvailable)
 		{
 			buttonPressed("play");
 		}

@@ -27,8 +27,7 @@ public class TT : MonoBehaviour {
 	
 	/// <summary>
 	/// Groups digits in threes from the right using the culture's currency separator. Example:
-	/// 1234567 becomes "1,234,567". For negatives the minus sign counts as a digit, so -123 becomes
-	/// "-,123".
+	/// 1234567 becomes "1,234,567". The minus sign is kept in front, so -1234 becomes "-1,234".
 	/// </summary>
 	public static string price(int inVal){
 		
@@ -40,7 +39,7 @@ public class TT : MonoBehaviour {
 
         for (int i = input.Length - 1; i >= 0; i--) {
             final = input[i] + final;
-            if (((input.Length - i) % 3) == 0 && (i > 0))
+            if (((input.Length - i) % 3) == 0 && (i > 0) && input[i - 1] != '-')
                 final = groupSeparator + final;
         }
 		

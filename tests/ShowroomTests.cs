@@ -54,6 +54,7 @@ public class ShowroomTests : SceneTest {
 	[Fact]
 	public void ShowroomPlayLoadsCachedLevelAndLeavingRestoresTheScene(){
 		LevelManager.levelCache = 6;
+		AirportManager.selectedAirplaneId = 0;
 		Moo_VSelect.show();
 		Host.Frames(31);
 		Host.Type("shop");
