@@ -3,7 +3,7 @@ using UnityEngine;
 public class Moo_LevelFailed : MooMenu {
 	
 	/// <summary>
-	/// Not used by the shown code.
+	/// Not used.
 	/// </summary>
 	int retryCount = 0;
 	
